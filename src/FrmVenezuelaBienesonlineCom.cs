@@ -98,6 +98,8 @@ namespace Obsalin
                 Session.LastUpdate = DateTime.Now;
                 SaveSession(false);
                 #endregion
+
+                SetFinishState();
             }
             else
             {
