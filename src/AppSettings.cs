@@ -1,3 +1,7 @@
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.Drawing.Design;
+
 namespace Obsalin
 {
     public class AppSettings
@@ -19,6 +23,8 @@ namespace Obsalin
         public int IntervalDetailMin { get; set; } = 1;
         public int IntervalDetailMax { get; set; } = 5;
 
+        /// <summary>One pattern a line.</summary>
+        [Editor(typeof(MultilineStringEditor), typeof(UITypeEditor))]
         public string FilterUrls { get; set; } = "";
     }
 }

@@ -18,6 +18,26 @@ namespace Obsalin
 {
     public partial class FrmIndonetworkCoIdSetting : UIEditForm
     {
+        private readonly AppSettings _settings;
+
+        /// <summary>Edits a copy of the settings; OK writes the copy back, Cancel drops it.</summary>
+        public FrmIndonetworkCoIdSetting(AppSettings settings)
+        {
+            InitializeComponent();
+            _settings = settings;
+            Settings.SelectedObject = JsonConvert.DeserializeObject<AppSettings>(JsonConvert.SerializeObject(settings));
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (DialogResult == DialogResult.OK)
+            {
+                JsonConvert.PopulateObject(JsonConvert.SerializeObject(Settings.SelectedObject), _settings);
+                // InitFilterUrl splits at "\r\n"; Mono's multi-line editor puts "\n" between lines.
+                _settings.FilterUrls = System.Text.RegularExpressions.Regex.Replace(_settings.FilterUrls, "\r?\n", "\r\n");
+            }
+            base.OnFormClosed(e);
+        }
     }
 
     /// <summary>

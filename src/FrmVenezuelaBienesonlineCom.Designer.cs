@@ -68,6 +68,7 @@ namespace Obsalin
             this.BtnContinue.Click += new System.EventHandler(this.BtnContinue_Click);
             this.BtnOtherOptions.Text = "Other options";
             this.BtnOtherOptions.AutoSize = true;
+            this.BtnOtherOptions.Click += new System.EventHandler(this.BtnOtherOptions_Click);
             this.BtnActions.Text = "Actions";
             this.BtnExportToExcel.Text = "Export to Excel";
             this.BtnExportToExcel.AutoSize = true;

@@ -57,6 +57,16 @@ public partial class FrmVenezuelaBienesonlineCom
         StartProcess();
     }
 
+    private void BtnOtherOptions_Click(object sender, EventArgs e)
+    {
+        using var dialog = new FrmIndonetworkCoIdSetting(Session.Cfg);
+        if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+        {
+            SaveSession(false);
+            InitFilterUrl();
+        }
+    }
+
     private void BtnContinue_Click(object sender, EventArgs e) => SetFinishState();
 
     private void timerSaveSetting_Tick(object sender, EventArgs e) => SaveSession(false);

@@ -14,8 +14,9 @@ public class UIEditForm : UIForm
     public UIEditForm()
     {
         var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
-        buttons.Controls.Add(new Button { Text = "Cancel", DialogResult = DialogResult.Cancel });
-        buttons.Controls.Add(new Button { Text = "OK", DialogResult = DialogResult.OK });
+        CancelButton = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
+        AcceptButton = new Button { Text = "OK", DialogResult = DialogResult.OK };
+        buttons.Controls.AddRange(new[] { (Control)CancelButton, (Control)AcceptButton });
         Controls.Add(buttons);
     }
 }

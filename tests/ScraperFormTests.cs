@@ -119,6 +119,36 @@ public sealed class ScraperFormTests : IDisposable
         Assert.Equal(Listing(101), form.Browser.Text);
     }
 
+    private static void EditOptions(FrmVenezuelaBienesonlineCom form, Func<Form, IButtonControl> button)
+    {
+        var timer = new System.Windows.Forms.Timer { Interval = 50, Enabled = true };
+        timer.Tick += (s, e) =>
+        {
+            timer.Dispose();
+            var dialog = Application.OpenForms.OfType<FrmIndonetworkCoIdSetting>().Single();
+            var copy = (AppSettings)dialog.Settings.SelectedObject;
+            copy.IsSaveOnlyHasPhone = true;
+            copy.FilterUrls = "*/anuncio/101.html\n*.jpg";
+            button(dialog).PerformClick();
+        };
+        form.BtnOtherOptions.PerformClick();
+    }
+
+    [Fact]
+    public void OtherOptionsKeepsAnEditOnOkAndDropsItOnCancel()
+    {
+        var form = Open(1);
+        EditOptions(form, dialog => dialog.CancelButton);
+        Assert.False(form.Session.Cfg.IsSaveOnlyHasPhone);
+        Assert.Equal("", form.Session.Cfg.FilterUrls);
+
+        EditOptions(form, dialog => dialog.AcceptButton);
+        Assert.True(JsonConvert.DeserializeObject<AppSession>(File.ReadAllText(FrmVenezuelaBienesonlineCom.SessionFile)).Cfg.IsSaveOnlyHasPhone);
+        Assert.Equal("*/anuncio/101.html\r\n*.jpg", form.Session.Cfg.FilterUrls);
+        form.Browser.Source = new Uri(Listing(101));
+        Assert.Equal("403 Blocked", form.Browser.Text);
+    }
+
     [Fact]
     public void AMissingListingIsLoggedAndAListingWithoutPhoneSkipped()
     {
