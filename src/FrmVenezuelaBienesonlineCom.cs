@@ -95,7 +95,7 @@ namespace Obsalin
                 #endregion
 
                 #region SAVE SETTING & SESSION!
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
                 SaveSession(false);
                 #endregion
 
@@ -132,7 +132,7 @@ namespace Obsalin
             timerSaveSetting.Enabled = false; //Stop Save Setting Event
             timerSaveToDb.Enabled = false; //Stop Save To Database
 
-            Session.LastUpdate = DateTime.Now;
+            Session.LastUpdate = DateTime.UtcNow;
             SaveSession(false);
         }
 

@@ -69,6 +69,7 @@ public sealed class ScraperFormTests : IDisposable
         Assert.Equal(form.Progres.Maximum, form.Progres.Value);
         Assert.Equal(expected, Urls(JsonConvert.DeserializeObject<AppSession>(File.ReadAllText(FrmVenezuelaBienesonlineCom.SessionFile)).Results));
         Assert.Equal(expected, Urls(JsonConvert.DeserializeObject<Lead[]>(File.ReadAllText(ResultData.ListFile("Leads")))));
+        Assert.Equal(DateTimeKind.Utc, form.Session.LastUpdate.Kind);
     }
 
     [Fact]
@@ -77,6 +78,7 @@ public sealed class ScraperFormTests : IDisposable
         var form = Open(5, cfg => cfg.IntervalDetailMin = cfg.IntervalDetailMax = 1);
         form.BtnProses.PerformClick();
         Until(() => form.Waiting.Visible);
+        Assert.Equal(DateTimeKind.Utc, form.Session.LastUpdate.Kind);
         form.BtnProses.PerformClick();
         var stopped = DateTime.Now;
         Until(() => DateTime.Now - stopped > TimeSpan.FromSeconds(1.5));
